@@ -151,7 +151,7 @@ public class notes : MonoBehaviour
             x = 8;
 
         if (Input.GetKeyDown(KeyCode.J))
-            x = 10;
+            x = 11;
         
         if (x >= 0)
         {
@@ -178,10 +178,10 @@ public class notes : MonoBehaviour
             x = 9;
 
         if (Input.GetKeyDown(KeyCode.H))
-            x = 11;
+            x = 12;
 
         if (Input.GetKeyDown(KeyCode.J))
-            x = 12;
+            x = 14;
 
         if (x >= 0)
         {

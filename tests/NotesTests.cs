@@ -31,8 +31,8 @@ public class NotesTests
     [Theory]
     [InlineData(notes.scales.arabe, "ASDFGHJ", new[] { 0, 1, 3, 4, 6, 7, 10 })]
     [InlineData(notes.scales.mayor, "ASDFGHJKL", new[] { 0, 2, 4, 5, 7, 9, 11, 12, 14 })]
-    [InlineData(notes.scales.armonicaMenor, "ASDFGHJ", new[] { 0, 2, 3, 5, 7, 8, 10 })]
-    [InlineData(notes.scales.pentatonicaMayor, "ASDFGHJ", new[] { 0, 2, 4, 7, 9, 11, 12 })]
+    [InlineData(notes.scales.armonicaMenor, "ASDFGHJ", new[] { 0, 2, 3, 5, 7, 8, 11 })]
+    [InlineData(notes.scales.pentatonicaMayor, "ASDFGHJ", new[] { 0, 2, 4, 7, 9, 12, 14 })]
     public void EachKeyPlaysItsNoteOfTheScale(notes.scales scale, string keys, int[] semitones)
     {
         Assert.Equal(semitones, Play(scale, 0, keys.Select(k => k.ToString()).ToArray()));
