@@ -82,7 +82,7 @@ public class notes : MonoBehaviour
         if (x >= 0)
         {
             /*Su valor se sumara al valor de la variable transponer y se aplicara al componente AudioSource*/
-            audioS.pitch = Mathf.Pow(2f, (float)(x + transpose) / 12.0f);
+            audioS.pitch = Mathf.Pow(2f, (x + transpose) / 12.0f);
             // Play restarts the clip, so a new key cuts off the note still sounding.
             audioS.Play();
         }
@@ -125,7 +125,7 @@ public class notes : MonoBehaviour
         {
             // Pitch doubles every 12 semitones: pitch = 2^((x + transpose) / 12), so x = 7 with
             // transpose 0 gives about 1.498, and x = 12 gives 2.0.
-            audioS.pitch = Mathf.Pow(2f, (float)(x + transpose) / 12.0f);
+            audioS.pitch = Mathf.Pow(2f, (x + transpose) / 12.0f);
             audioS.Play();
         }
     }
@@ -155,7 +155,7 @@ public class notes : MonoBehaviour
         
         if (x >= 0)
         {
-            audioS.pitch = Mathf.Pow(2f, (float)(x + transpose) / 12.0f);
+            audioS.pitch = Mathf.Pow(2f, (x + transpose) / 12.0f);
             audioS.Play();
         }
     }
@@ -185,7 +185,7 @@ public class notes : MonoBehaviour
 
         if (x >= 0)
         {
-            audioS.pitch = Mathf.Pow(2f, (float)(x + transpose) / 12.0f);
+            audioS.pitch = Mathf.Pow(2f, (x + transpose) / 12.0f);
             audioS.Play();
         }
     }
